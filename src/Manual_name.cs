@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+
+public class MANUAL_NAME
+{
+	/// <summary>
+	/// Relative path, so it resolves against the process working directory rather than the
+	/// executable folder.
+	/// </summary>
+	public const string csManual = ".\\Manual\\man-software-sound-level-meters-MITEZA-4xx-en.pdf";
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public MANUAL_NAME()
+	{
+	}
+}

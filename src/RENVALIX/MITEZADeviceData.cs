@@ -1,0 +1,33 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using PCEGLB001;
+
+namespace RENVALIX
+{
+	public class MITEZADeviceData
+	{
+		/// <summary>
+		/// Holds whether this settings record may be used; the shown code never sets it, so it
+		/// stays false until assigned elsewhere.
+		/// </summary>
+		public bool _isValid;
+
+		public string SerialNumber;
+
+		public string ForceArea;
+
+		public string SamplingRate;
+
+		/// <summary>
+		/// Unit and Level are read together, matching the pair taken by UnitToText.
+		/// </summary>
+		public GlobalUnits Unit;
+
+		public GlobalLevel Level;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public MITEZADeviceData()
+		{
+		}
+	}
+}

@@ -1,0 +1,137 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+using PCEGLB001;
+
+namespace RENVALIX
+{
+	public class RenvaLix
+	{
+		public const string PROJECT_GUID = "F446C4C78C4741EEB108F199160081F9";
+
+		public const int cStdBufReadLen = 24;
+
+		/// <summary>
+		/// A fixed record length of 12 bytes, half the standard read length of 24, so one standard
+		/// read spans two records.
+		/// </summary>
+		public const int cSatzLen = 12;
+
+		public const int cCountInfoLines = 12;
+
+		public const string csLocation = "GALDEREX.Resources.Sprachen.Texte";
+
+		public const string csGlobal = "GALDEREX.Properties.Resources";
+
+		public const string csRegistry = "Software\\MITEZA Instruments\\MITEZA-4xx\\";
+
+		public const int cMaxLenSessionName = 80;
+
+		public const string csDelimiter = ";";
+
+		public const string csZeroLine = "zero_line";
+
+		public const int cLineSize = 2;
+
+		public const int cUnzoomedPointSize = 3;
+
+		public const int cZoomedPointSize = 5;
+
+		public const bool bDynamischeSkalierung_X = false;
+
+		public const bool bDynamischeSkalierung_Y = false;
+
+		/// <summary>
+		/// 1048576 is 2 to the 20th power; an export should stop at this many lines.
+		/// </summary>
+		public const int cMaxExportLines = 1048576;
+
+		public const int ToolTipAutoDelay = 5000;
+
+		public const int ToolTipInitialDelay = 1000;
+
+		public const int ToolTipReshowDelay = 500;
+
+		/// <summary>
+		/// Duration bounds; the default of 30 lies inside the range 5 to 1800.
+		/// </summary>
+		public const int MinDuration = 5;
+
+		public const int MaxDuration = 1800;
+
+		public const int DefaultDuration = 30;
+
+		/// <summary>
+		/// Time to wait for a token reply, presumably in milliseconds.
+		/// </summary>
+		public const int cWaitForToken = 200;
+
+		/// <summary>
+		/// Each token is a single ASCII byte sent on the wire, so these values must stay
+		/// byte-sized.
+		/// </summary>
+		public const byte cTokenReturn = 69;
+
+		public const byte cTokenConfirm = 89;
+
+		public const byte cTokenUp = 85;
+
+		public const byte cTokenDown = 68;
+
+		public const byte cTokenStartInfo = 63;
+
+		public const byte cTokenStopInfo = 83;
+
+		public const byte cTokenZero = 90;
+
+		/// <summary>
+		/// Static and shared by every instance, so a change made through one caller is seen by all.
+		/// </summary>
+		public static byte[] _tokens_Pre_1;
+
+		public static byte[] _tokens_Pre_2;
+
+		public static byte[] _tokens_Post;
+
+		public static string[] baudrates;
+
+		public static string[] timeouts;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string UnitToText(GlobalUnits _unit, GlobalLevel _level)
+		{
+			// Returns null, so callers must handle a null text.
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetYFormatString(GlobalDecPlaces _dp)
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int CountChar(string s, char[] search)
+		{
+			// Always returns 0 as written, whatever the input.
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static int getSampleRateSkipValue(GlobalSamplingRate sr)
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static GlobalSamplingRate RecommendedSamplingRate(int br)
+		{
+			return default(GlobalSamplingRate);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public RenvaLix()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace SoundLevelMeter
+{
+    partial class fmMain
+    {
+        /// <summary>
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+    }
+}
