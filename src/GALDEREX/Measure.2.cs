@@ -7,20 +7,8 @@ namespace GALDEREX
     /// <summary>
     /// Defines a measure data for export
     /// </summary>
-    public class Measure
+    public partial class Measure
     {
-        /// <summary>
-        /// Returns a pretty text with basic measurement information
-        /// </summary>
-        /// <returns>
-        /// pretty text with basic measurement information
-        /// </returns>
-        public override string ToString()
-        {
-            // Returns null, so string concatenation or display of a Measure yields no text.
-            return null;
-        }
-
         /// <summary>
         /// Read-only; the guid can only be given through the constructor overloads that take one.
         /// </summary>
@@ -182,98 +170,6 @@ namespace GALDEREX
             {
                 _newMeasure = value;
             }
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="legend1">name of first parameter</param>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string legend1, string name, List<SLM428DataObject> listMeasures, DateTime dtStart, DateTime dtStop)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="legend1">name of first parameter</param>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string legend1, string legend2, string legend3, string name, List<SLM428DataObject> listMeasures, DateTime dtStart, DateTime dtStop)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="legend1">name of first parameter</param>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string legend1, string name, List<SLM428DataObject> listMeasures, DateTime dtStart, DateTime dtStop, string guid)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="legend1">name of first parameter</param>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string legend1, string legend2, string legend3, string name, List<SLM428DataObject> listMeasures, DateTime dtStart, DateTime dtStop, string guid)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string name, List<Octave1DataObject> listMeasures, DateTime dtStart, DateTime dtStop)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of 1/3-Octave-measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string name, List<Octave3DataObject> listMeasures, DateTime dtStart, DateTime dtStop)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of octave-measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string name, List<Octave1DataObject> listMeasures, DateTime dtStart, DateTime dtStop, string guid)
-        {
-        }
-
-        /// <summary>
-        /// This constructor should performed the parameters
-        /// </summary>
-        /// <param name="name">of measure</param>
-        /// <param name="listMeasures">list of 1/3-octave-measure objects</param>
-        /// <param name="dtStart">Start data/time of measurement</param>
-        /// <param name="dtStop">Stop Date/time of measurement</param>
-        public Measure(string name, List<Octave3DataObject> listMeasures, DateTime dtStart, DateTime dtStop, string guid)
-        {
         }
 
         /// <summary>

@@ -9,66 +9,13 @@ namespace GALDEREX
     /// LEVELMETER and PROFILE3, MeasuresOctave for OCTAVE1, MeasuresOctave3 for OCTAVE3, and
     /// MeasureStats for STATISTICS. The other lists stay null, so check Typ before reading one.
     /// </summary>
-    public class Measure
+    public partial class Measure
     {
-        #region Private Variables
-        private string _guid;
-        private DateTime _dtStart;
-        private DateTime _dtStop;
-
-        #endregion
-
         #region Public Properties
-
-        /// <summary>
-        /// Read-only. Only the constructors set it, and it is null for every overload built without
-        /// a guid argument.
-        /// </summary>
-        public string guid
-        {
-            get { return _guid; }
-        }
-
-        /// <summary>
-        /// Every constructor sets this to true, including the overloads that take a guid.
-        /// </summary>
-        public bool NewMeasure { get; set; }
-
-        public string MeasureName { get; set; }
-
-        public List<SLM428DataObject> Measures { get; set; }
-
-        public List<Octave1DataObject> MeasuresOctave { get; set; }
-
-        public List<Octave3DataObject> MeasuresOctave3 { get; set; }
 
         public DataTable MeasureStats { get; set; }
 
-        public DateTime dtStart
-        {
-            get { return _dtStart; }
-            set { _dtStart = value; }
-        }
-
-        public DateTime dtStop
-        {
-            get { return _dtStop; }
-            set { _dtStop = value; }
-        }
-
-        /// <summary>
-        /// Constructors set this to the enum name of Typ, for example "OCTAVE3". Both setters are
-        /// public, so later writes can make the two disagree.
-        /// </summary>
-        public string typeMeasure { get; set; }
-
         public MeasureType Typ { get; set; }
-
-        public string legend1 { get; set; }
-
-        public string legend2 { get; set; }
-
-        public string legend3 { get; set; }
 
         /// <summary>
         /// Each constructor starts this as an empty list, so it is non-null unless something sets

@@ -1,7 +1,6 @@
 using System;
 using System.Data.OleDb;
 
-using MITEZA_GLOBALS;
 using RENVALIX;
 
 namespace GALDEREX

@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml;
 using System.Data.OleDb;
 
-using MITEZA_GLOBALS;
 using RENVALIX;
 
 
@@ -50,6 +49,11 @@ namespace GALDEREX
         /// Static, so every Session instance shares one current Measure and one list.
         /// </summary>
         public static List<Measure> medList = new List<Measure>();
+        /// <summary>
+        /// This session's own measurements, and the index of the one selected.
+        /// </summary>
+        public List<Measure> measList = new List<Measure>();
+        public int selMeasIndex = 0;
         
         #endregion // private members
 

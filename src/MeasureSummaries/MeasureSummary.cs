@@ -4,9 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using GALDEREX;
-using PCEFILE001;
-using PCEFRM001;
-using PCEGLB001;
 using RENVALIX;
 
 namespace MeasureSummaries
@@ -52,6 +49,11 @@ namespace MeasureSummaries
 
 		public bool HasPeakLevel;
 
+		/// <summary>
+		/// The sum of the records' sound energies, 10^(L/10), of which AverageLevel is the mean.
+		/// </summary>
+		private double energySum;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MeasureSummary()
 		{
@@ -64,16 +66,82 @@ namespace MeasureSummaries
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddMeasures(List<SLM428DataObject> o)
 		{
+			foreach (SLM428DataObject record in o)
+			{
+				this.AddLevel(record.dt, record.Value1);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddOctave1Measures(List<Octave1DataObject> o)
 		{
+			foreach (Octave1DataObject record in o)
+			{
+				this.AddBands(record.dt, record.Levels);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddOctave3Measures(List<Octave3DataObject> o)
 		{
+			foreach (Octave3DataObject record in o)
+			{
+				this.AddBands(record.dt, record.Levels);
+			}
+		}
+
+		/// <summary>
+		/// A band record's level is the energetic sum of its bands, and its highest band is a
+		/// candidate for the peak. A record without bands holds no level and gives nothing.
+		/// </summary>
+		private void AddBands(DateTime dt, double[] levels)
+		{
+			if (levels == null || levels.Length == 0)
+				return;
+
+			double energy = 0;
+			foreach (double level in levels)
+			{
+				energy += Math.Pow(10, level / 10);
+				if (!this.HasPeakLevel || level > this.PeakLevel)
+				{
+					this.PeakLevel = level;
+					this.HasPeakLevel = true;
+				}
+			}
+			this.AddLevel(dt, 10 * Math.Log10(energy));
+		}
+
+		/// <summary>
+		/// The average is the energetic one, the level of the mean sound energy.
+		/// </summary>
+		private void AddLevel(DateTime dt, double level)
+		{
+			if (!this.HasStartTime || dt < this.StartTime)
+			{
+				this.StartTime = dt;
+				this.HasStartTime = true;
+			}
+			if (!this.HasStopTime || dt > this.StopTime)
+			{
+				this.StopTime = dt;
+				this.HasStopTime = true;
+			}
+			if (!this.HasMinLevel || level < this.MinLevel)
+			{
+				this.MinLevel = level;
+				this.HasMinLevel = true;
+			}
+			if (!this.HasMaxLevel || level > this.MaxLevel)
+			{
+				this.MaxLevel = level;
+				this.HasMaxLevel = true;
+			}
+			this.SampleCount++;
+			this.HasSampleCount = true;
+			this.energySum += Math.Pow(10, level / 10);
+			this.AverageLevel = 10 * Math.Log10(this.energySum / this.SampleCount);
+			this.HasAverageLevel = true;
 		}
 	}
 }

@@ -5,10 +5,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.IO.Ports;
-using PE;
-using PDL_LIB_CORE_CS;
-using PDL_LIB_UI_CS;
-using MITEZA_TPR_LIB;
 
 namespace RENVALIX {
 /// <summary>
@@ -33,6 +29,31 @@ public enum GlobalStartTrigger
 	TRIGGER_IMMEDIATE  =0,
 	TRIGGER_CHANGE     =1,
     TRIGGER_THRESHOLD  =2,
+    TRIGGER_TIME       =3,
+    TRIGGER_KEY        =4,
+    TRIGGER_INT        =5,
+    TRIGGER_EXT        =6,
+};
+
+/// <summary>
+/// The meter's frequency weighting; the values are the meter's filter numbers.
+/// </summary>
+public enum GlobalUnits
+{
+    DB_A    =0,
+    DB_C    =1,
+    DB_Z    =2,
+};
+
+/// <summary>
+/// The kind of level: time weighted fast, slow or impulse, or the equivalent continuous level.
+/// </summary>
+public enum GlobalLevel
+{
+    FAST    =0,
+    SLOW    =1,
+    IMPULSE =2,
+    LEQ     =3,
 };
 
 public enum GlobalDecPlaces

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
-using PCEGLB001;
 
 namespace RENVALIX
 {

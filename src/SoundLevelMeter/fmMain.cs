@@ -11,24 +11,11 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Timers;
 
 using MITEZA_MAINFORM_MANUAL_002; //for MITEZA MainForm
-using pmfrm2m; //for MITEZA MainForm
 using pmfrm2m.MITEZA_FORM_SETTINGS; //for MITEZA MainForm
-using pmfrm2m.MITEZA_FORM_AProp; //for MITEZA MainForm
-using pcht.MITEZA_CHART_007; //for MITEZA Chart
-using pdlg.MITEZA_DLG_012; //for MITEZA Chart
-using pfrm; //for MITEZA Form
-using pfrm.MITEZA_FORM_010; //for MITEZA Form
 using pglb.MITEZA_GLOBAL_Z03; //for MITEZA GLOBAL
-using pweb; //for MITEZA WEB
-using pwsocket.MITEZA_WEBSOCKET_005;
-using pwsocket; //for MITEZA WEB
 
 using pdrv.MITEZA_DRIVER_018; //for MITEZA Driver
-using pfile.MITEZA_FILE_005; //for MITEZA File
-using pdrv; //for MITEZA DRIVER
-using MITEZA_UPDATE_002; //for MITEZA UPDATE
-using pupd2; //for MITEZA UPDATE
-using MITEZA_TRCFRM4_001;
+using GALDEREX;
 using RENVALIX;
 
 namespace SoundLevelMeter
@@ -73,6 +60,24 @@ namespace SoundLevelMeter
         }
 
         MITEZA_Driver4Form driver = new MITEZA_Driver4Form();
+
+        /// <summary>
+        /// The sessions of this run; new measurements go to the one at iSelectedSession.
+        /// </summary>
+        private List<Session> sessionlist = new List<Session>();
+        private int iSelectedSession = 0;
+
+        /// <summary>
+        /// The parts of the meter's last reply: '3' the level records, '5' the 1/1-octave and '6'
+        /// the 1/3-octave records.
+        /// </summary>
+        private Dictionary<char, MyoData> btn = new Dictionary<char, MyoData>();
+
+        /// <summary>
+        /// Table1 holds the summary of the last reading, which dataGridViewOverview shows.
+        /// </summary>
+        private DataSet ds = new DataSet();
+        private const int CHARTAVGDATA = 0;
 
         /// <summary>
         /// Returns null when the list is empty or iSelectedSession is at or past its end. An index
@@ -236,6 +241,10 @@ namespace SoundLevelMeter
 
         private void HandleClick(object sender, EventArgs e)
         {
+            if (sender == this.btnStart)
+                StartAcquisition();
+            else if (sender == this.btnStop)
+                StopAcquisition();
         }
 
         private void HandleFormatNumber(object sender, FormatNumberEventArgs e)
@@ -244,6 +253,8 @@ namespace SoundLevelMeter
 
         public override void setEventsAndColors(object obj)
         {
+            this.btnStart.Click += new System.EventHandler(this.HandleClick);
+            this.btnStop.Click += new System.EventHandler(this.HandleClick);
         }
 
         private void HandleTimerTick(object sender, EventArgs e)
@@ -274,6 +285,25 @@ namespace SoundLevelMeter
 
             oLockLogDataAll = new object();
             oDataStorageCumulativeXPoint = new object();
+        }
+
+        public fmMain()
+        {
+            InitializeComponent();
+            this.driver.ResultListView = this.lvManDrvCmdResult;
+
+            DataTable table = this.ds.Tables.Add("Table1");
+            table.Columns.Add("StartTime", typeof(DateTime));
+            table.Columns.Add("StopTime", typeof(DateTime));
+            table.Columns.Add("SampleCount", typeof(int));
+            table.Columns.Add("ErrorCount", typeof(int));
+            table.Columns.Add("AverageLevel", typeof(double));
+            table.Columns.Add("MinLevel", typeof(double));
+            table.Columns.Add("MaxLevel", typeof(double));
+            table.Columns.Add("PeakLevel", typeof(double));
+            // Bound here with the source first: Mono binds no table that DataMember names first.
+            this.dataGridViewOverview.DataSource = this.ds;
+            this.dataGridViewOverview.DataMember = "Table1";
         }
 
         #region SLM_SMP
@@ -767,6 +797,82 @@ namespace SoundLevelMeter
 
             this.Cursor = Cursors.Default;
 
+        }
+        #endregion
+
+        #region DATENAUFBEREITUNG
+        /// <summary>
+        /// Each non-empty list of the last reading becomes a measure of the selected session; when
+        /// there is none, a new session is started.
+        /// </summary>
+        private void AddMeasurements()
+        {
+            if (this.GetSession() == null)
+            {
+                this.sessionlist.Add(new Session());
+                this.iSelectedSession = this.sessionlist.Count - 1;
+            }
+            Session session = this.GetSession();
+
+            List<Measure> measures = new List<Measure>();
+            if (logDataPluginTestData.Count > 0)
+                measures.Add(new Measure(logDataPluginTestData[0].Unit, null, logDataPluginTestData, logDataPluginTestData[0].dt, logDataPluginTestData[logDataPluginTestData.Count - 1].dt));
+            if (logDataPluginTestData1Oct.Count > 0)
+                measures.Add(new Measure(null, logDataPluginTestData1Oct, logDataPluginTestData1Oct[0].dt, logDataPluginTestData1Oct[logDataPluginTestData1Oct.Count - 1].dt));
+            if (logDataPluginTestData3Oct.Count > 0)
+                measures.Add(new Measure(null, logDataPluginTestData3Oct, logDataPluginTestData3Oct[0].dt, logDataPluginTestData3Oct[logDataPluginTestData3Oct.Count - 1].dt));
+
+            foreach (Measure measure in measures)
+            {
+                measure.MeasureName = measure.typeMeasure + " " + measure.dtStart.ToString();
+                session.measList.Add(measure);
+                this.cbMeasurements.Items.Add(measure);
+            }
+            session.selMeasIndex = session.measList.Count - 1;
+            this.cbMeasurements.SelectedIndex = this.cbMeasurements.Items.Count - 1;
+        }
+
+        /// <summary>
+        /// Returns 1 when the last reading gives no average level, else 0. Its summary becomes the
+        /// row of Table1, with the statistics that no record gives left empty.
+        /// </summary>
+        private int SHOWCHART(int chart)
+        {
+            MeasureSummaries.MeasureSummary summary = new MeasureSummaries.MeasureSummary();
+            summary.AddMeasures(logDataPluginTestData);
+            summary.AddOctave1Measures(logDataPluginTestData1Oct);
+            summary.AddOctave3Measures(logDataPluginTestData3Oct);
+
+            DataTable table = this.ds.Tables["Table1"];
+            table.Rows.Clear();
+            table.Rows.Add(
+                summary.HasStartTime ? (object)summary.StartTime : DBNull.Value,
+                summary.HasStopTime ? (object)summary.StopTime : DBNull.Value,
+                summary.HasSampleCount ? (object)summary.SampleCount : DBNull.Value,
+                summary.HasErrorCount ? (object)summary.ErrorCount : DBNull.Value,
+                summary.HasAverageLevel ? (object)summary.AverageLevel : DBNull.Value,
+                summary.HasMinLevel ? (object)summary.MinLevel : DBNull.Value,
+                summary.HasMaxLevel ? (object)summary.MaxLevel : DBNull.Value,
+                summary.HasPeakLevel ? (object)summary.PeakLevel : DBNull.Value);
+
+            return summary.HasAverageLevel ? 0 : 1;
+        }
+        #endregion
+
+        #region Plotten
+        /// <summary>
+        /// Shows on the progress bar the level records that the last reading brought.
+        /// </summary>
+        private void updatePBAboveChart(List<SLM428DataObject> list)
+        {
+            this.pbAboveChart.Maximum = Math.Max(list.Count, 1);
+            this.pbAboveChart.Value = list.Count;
+        }
+
+        private void resetChart()
+        {
+            this.ds.Tables["Table1"].Rows.Clear();
+            this.pbAboveChart.Value = 0;
         }
         #endregion
 
