@@ -243,14 +243,23 @@ namespace GALDEREX
             return this.MeasureName;
         }
 
+        /// <summary>
+        /// The meter's frequency weightings: "0" is A, "1" C and "2" Z. An unknown number gives
+        /// null, an unknown name -1.
+        /// </summary>
+        private static readonly string[] filterNames = { "A", "C", "Z" };
+
         public static string GetFilterNameByNumber(string filterMumber)
         {
-            return null;
+            int number;
+            if (!int.TryParse(filterMumber, out number) || number < 0 || number >= filterNames.Length)
+                return null;
+            return filterNames[number];
         }
 
         public static int GetFilterNumberByName(string filterName)
         {
-            return 0;
+            return Array.IndexOf(filterNames, filterName);
         }
 
         #endregion

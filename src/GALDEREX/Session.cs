@@ -220,8 +220,9 @@ namespace GALDEREX
 
        
         /// <summary>
-        /// Returns false on any load or XPath error. The values list is left untouched and each
-        /// node's first child text is read and discarded.
+        /// Adds the value1 number of each entry to the values list, read with a point as the
+        /// decimal separator as SaveData writes it; entries without value1 add nothing. Returns
+        /// false on any load, XPath or number error.
         /// </summary>
         public bool LoadData(string filename, ref List<double> _values)
         {
@@ -232,11 +233,9 @@ namespace GALDEREX
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(filename);
 
-                // Each /session/data node with no child nodes makes ChildNodes[0] throw, so the
-                // call returns false.
-                foreach (XmlNode levelNode in xmldoc.SelectNodes("/session/data"))
+                foreach (XmlNode levelNode in xmldoc.SelectNodes("/session/data/entry/value1"))
                 {
-                    string summary = levelNode.ChildNodes[0].InnerText;
+                    _values.Add(double.Parse(levelNode.InnerText, System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 return true;

@@ -99,33 +99,51 @@ namespace RENVALIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string UnitToText(GlobalUnits _unit, GlobalLevel _level)
 		{
-			// Returns null, so callers must handle a null text.
-			return null;
+			// The level's symbol and unit, for example "LAF [dB]" or "LCeq [dB]".
+			string[] weightings = { "A", "C", "Z" };
+			string[] levels = { "F", "S", "I", "eq" };
+			return "L" + weightings[(int)_unit] + levels[(int)_level] + " [dB]";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetYFormatString(GlobalDecPlaces _dp)
 		{
-			return null;
+			return "F" + (int)_dp;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int CountChar(string s, char[] search)
 		{
-			// Always returns 0 as written, whatever the input.
-			return 0;
+			int count = 0;
+			foreach (char c in s)
+			{
+				if (System.Array.IndexOf(search, c) >= 0)
+					count++;
+			}
+			return count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int getSampleRateSkipValue(GlobalSamplingRate sr)
 		{
-			return 0;
+			// Steps over enough samples that 6.25 a second (SRATE_6) remain; the rates double from there.
+			return (int)System.Math.Round((int)sr / 6.25) - 1;
 		}
 
+		/// <summary>
+		/// A record of cSatzLen bytes takes 10 bits a byte on the line (start, 8 data, stop bit).
+		/// Where no rate fits, the lowest, SRATE_6, is given.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static GlobalSamplingRate RecommendedSamplingRate(int br)
 		{
-			return default(GlobalSamplingRate);
+			GlobalSamplingRate recommended = GlobalSamplingRate.SRATE_6;
+			foreach (GlobalSamplingRate sr in System.Enum.GetValues(typeof(GlobalSamplingRate)))
+			{
+				if ((int)sr * cSatzLen * 10 <= br)
+					recommended = sr;
+			}
+			return recommended;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -63,7 +63,10 @@ namespace SoundLevelMeter
         }
 
         /// <summary>
-        /// With bOnlyUpdate false, all three drop-downs are emptied, so all three slots must exist.
+        /// With bOnlyUpdate false, all three drop-downs are emptied and the slots let go of their
+        /// curves, so all three slots must exist. Each empty slot then takes the first free curve,
+        /// and each slot that shows a curve gets bIsVisibleInLegend. A slot's SelectionChanged is
+        /// handed on to this manager's.
         /// </summary>
         public void SetGraphs(bool bIsVisibleInLegend, bool bOnlyUpdate = false)
         {
@@ -72,7 +75,27 @@ namespace SoundLevelMeter
                 graphSelection1.GraphSelectionCombo.Items.Clear();
                 graphSelection2.GraphSelectionCombo.Items.Clear();
                 graphSelection3.GraphSelectionCombo.Items.Clear();
+                graphSelection1.Graph = graphSelection2.Graph = graphSelection3.Graph = null;
             }
+
+            foreach (GraphSelection slot in new GraphSelection[] { graphSelection1, graphSelection2, graphSelection3 })
+            {
+                slot.SelectionChanged -= Slot_SelectionChanged;
+                slot.SelectionChanged += Slot_SelectionChanged;
+                if (slot.Isset == false)
+                {
+                    List<GraphHandler> free = GetAvailableGraphs(slot);
+                    if (free.Count > 0)
+                        slot.Graph = free[0];
+                }
+                if (slot.Isset)
+                    slot.IsVisibleInLegend = bIsVisibleInLegend;
+            }
+        }
+
+        private void Slot_SelectionChanged(object sender, EventArgs e)
+        {
+            OnSelectionChanged((GraphSelection)sender, null);
         }
 
         private void Graph1_SetHandler(bool g)
