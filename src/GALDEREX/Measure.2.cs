@@ -157,8 +157,7 @@ namespace GALDEREX
         }
 
         /// <summary>
-        /// A flag for unsaved or freshly recorded data; nothing in this class sets or clears it
-        /// except the property setter.
+        /// A flag for unsaved or freshly recorded data; every constructor sets it to true.
         /// </summary>
         public bool NewMeasure
         {
