@@ -80,6 +80,15 @@ namespace SoundLevelMeter.Tests
                 Assert.True(session.LoadData(file, ref values));
                 Assert.Empty(values);
 
+                // The band levels go into the file as value1, value2, ..., lowest band first.
+                Assert.True(session.SaveData(file, "s1", new List<Octave1DataObject> { new Octave1DataObject { Levels = new[] { 40.0, 45.04 } } }, "OCTAVE1", "g1"));
+                Assert.Contains("<value2>45.0</value2>", File.ReadAllText(file));
+                Assert.True(session.SaveData(file, "s1", new List<Octave3DataObject> { new Octave3DataObject { Levels = new[] { 30.0, 35.04 } } }, "OCTAVE3", "g1"));
+                Assert.Contains("<value2>35.0</value2>", File.ReadAllText(file));
+                values.Clear();
+                Assert.True(session.LoadData(file, ref values));
+                Assert.Equal(new List<double> { 30.0 }, values);
+
                 File.Delete(file);
                 Assert.False(session.LoadData(file, ref values));
             }

@@ -307,7 +307,8 @@ namespace GALDEREX
             }
         }
         /// <summary>
-        /// Stores only each band reading's timestamp; no band values are written.
+        /// Stores each band reading's timestamp and its band levels as value1, value2 and so on,
+        /// lowest band first.
         /// </summary>
         public bool SaveData(string filename, string name, List<Octave1DataObject> _values, string typeMeasure, string guid)
         {
@@ -331,6 +332,10 @@ namespace GALDEREX
                 {
                     writer.WriteStartElement("entry");
                     writer.WriteElementString("dt", data.dt.ToString());
+                    for (int i = 0; i < data.Levels.Length; i++)
+                    {
+                        writer.WriteElementString("value" + (i + 1), data.Levels[i].ToString("f1").Replace(",", "."));
+                    }
                     writer.WriteEndElement();
                 }
 
@@ -369,6 +374,10 @@ namespace GALDEREX
                 {
                     writer.WriteStartElement("entry");
                     writer.WriteElementString("dt", data.dt.ToString());
+                    for (int i = 0; i < data.Levels.Length; i++)
+                    {
+                        writer.WriteElementString("value" + (i + 1), data.Levels[i].ToString("f1").Replace(",", "."));
+                    }
                     writer.WriteEndElement();
                 }
 
