@@ -30,6 +30,8 @@ namespace SoundLevelMeter.Tests
 
                 Assert.Same(curves[0], manager.Handler1.Graph);
                 Assert.Same(curves[2], manager.Handler3.Graph);
+                ComboBox combo = manager.Handler1.GraphSelectionCombo;
+                Assert.Equal("LAF", combo.GetItemText(combo.SelectedItem));
                 Assert.True(manager.Handler2.IsVisibleInLegend);
                 Assert.Equal(new[] { curves[3] }, manager.GetAvailableGraphs(null));
 

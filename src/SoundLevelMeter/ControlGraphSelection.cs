@@ -130,7 +130,7 @@ namespace SoundLevelMeter
 
         /// <summary>
         /// The slot references and the subscribers are dropped before the container's controls are
-        /// removed, so no SelectionChanged reaches old listeners.
+        /// removed and disposed, so no SelectionChanged reaches old listeners.
         /// </summary>
         public void UnsetGraphs()
         {
@@ -139,7 +139,11 @@ namespace SoundLevelMeter
             graphSelection3 = null;
 
             onSelectionChanged = null;
+            Control[] removed = new Control[Container.Controls.Count];
+            Container.Controls.CopyTo(removed, 0);
             Container.Controls.Clear();
+            foreach (Control control in removed)
+                control.Dispose();
         }
     }
 
@@ -166,6 +170,13 @@ namespace SoundLevelMeter
             this.Name = name;
             this.Legendtext = (legendtext  == null) ?  name: legendtext;
             this.Identifier = (identifier == null) ? string.Empty : identifier;
+        }
+        /// <summary>
+        /// The text that a slot's drop-down shows for this curve.
+        /// </summary>
+        public override string ToString()
+        {
+            return this.Legendtext;
         }
     }
 
