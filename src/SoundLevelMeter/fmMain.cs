@@ -895,7 +895,8 @@ namespace SoundLevelMeter
 
         private async Task<bool> DisconnectAsync()
         {
-            return await Task.Run(() => { this.Dispose(); return true; });
+            // The form is disposed on its own thread, which owns its controls.
+            return await Task.Run(() => { this.Invoke(new Action(this.Dispose)); return true; });
         }
 
         #region CHECKBOXENABLE
