@@ -249,10 +249,10 @@ namespace GALDEREX
         /// </summary>
         private static readonly string[] filterNames = { "A", "C", "Z" };
 
-        public static string GetFilterNameByNumber(string filterMumber)
+        public static string GetFilterNameByNumber(string filterNumber)
         {
             int number;
-            if (!int.TryParse(filterMumber, out number) || number < 0 || number >= filterNames.Length)
+            if (!int.TryParse(filterNumber, out number) || number < 0 || number >= filterNames.Length)
                 return null;
             return filterNames[number];
         }

@@ -66,7 +66,7 @@ public enum GlobalDecPlaces
 /// <summary>
 /// Values rise with the version named, so comparing them as integers follows version order.
 /// </summary>
-public enum GLobalVersion
+public enum GlobalVersion
 {
 	UNTIL_V_3_01   = 0,
 	V_3_03         = 1,
