@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 public class MANUAL_NAME
 {
 	/// <summary>
@@ -8,7 +6,6 @@ public class MANUAL_NAME
 	/// </summary>
 	public const string csManual = ".\\Manual\\man-software-sound-level-meters-MITEZA-4xx-en.pdf";
 
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public MANUAL_NAME()
 	{
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using GALDEREX;
@@ -54,7 +53,6 @@ namespace MeasureSummaries
 		/// </summary>
 		private double energySum;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MeasureSummary()
 		{
 		}
@@ -63,7 +61,6 @@ namespace MeasureSummaries
 		/// There is one Add method per data list type, so a summary can be built from standard,
 		/// octave or third-octave records.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddMeasures(List<SLM428DataObject> o)
 		{
 			foreach (SLM428DataObject record in o)
@@ -72,7 +69,6 @@ namespace MeasureSummaries
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddOctave1Measures(List<Octave1DataObject> o)
 		{
 			foreach (Octave1DataObject record in o)
@@ -81,7 +77,6 @@ namespace MeasureSummaries
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddOctave3Measures(List<Octave3DataObject> o)
 		{
 			foreach (Octave3DataObject record in o)

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 
 namespace RENVALIX
@@ -24,7 +23,6 @@ namespace RENVALIX
 
 		public GlobalLevel Level;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MITEZADeviceData()
 		{
 		}

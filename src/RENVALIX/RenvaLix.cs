@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 
@@ -96,7 +95,6 @@ namespace RENVALIX
 
 		public static string[] timeouts;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string UnitToText(GlobalUnits _unit, GlobalLevel _level)
 		{
 			// The level's symbol and unit, for example "LAF [dB]" or "LCeq [dB]".
@@ -105,13 +103,11 @@ namespace RENVALIX
 			return "L" + weightings[(int)_unit] + levels[(int)_level] + " [dB]";
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetYFormatString(GlobalDecPlaces _dp)
 		{
 			return "F" + (int)_dp;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int CountChar(string s, char[] search)
 		{
 			int count = 0;
@@ -123,7 +119,6 @@ namespace RENVALIX
 			return count;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int getSampleRateSkipValue(GlobalSamplingRate sr)
 		{
 			// Steps over enough samples that 6.25 a second (SRATE_6) remain; the rates double from there.
@@ -134,7 +129,6 @@ namespace RENVALIX
 		/// A record of cSatzLen bytes takes 10 bits a byte on the line (start, 8 data, stop bit).
 		/// Where no rate fits, the lowest, SRATE_6, is given.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static GlobalSamplingRate RecommendedSamplingRate(int br)
 		{
 			GlobalSamplingRate recommended = GlobalSamplingRate.SRATE_6;
@@ -146,7 +140,6 @@ namespace RENVALIX
 			return recommended;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RenvaLix()
 		{
 		}
