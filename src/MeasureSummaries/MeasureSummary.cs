@@ -61,25 +61,25 @@ namespace MeasureSummaries
 		/// There is one Add method per data list type, so a summary can be built from standard,
 		/// octave or third-octave records.
 		/// </summary>
-		public void AddMeasures(List<SLM428DataObject> o)
+		public void AddMeasures(List<SLM428DataObject> measures)
 		{
-			foreach (SLM428DataObject record in o)
+			foreach (SLM428DataObject record in measures)
 			{
 				this.AddLevel(record.dt, record.Value1);
 			}
 		}
 
-		public void AddOctave1Measures(List<Octave1DataObject> o)
+		public void AddOctave1Measures(List<Octave1DataObject> measures)
 		{
-			foreach (Octave1DataObject record in o)
+			foreach (Octave1DataObject record in measures)
 			{
 				this.AddBands(record.dt, record.Levels);
 			}
 		}
 
-		public void AddOctave3Measures(List<Octave3DataObject> o)
+		public void AddOctave3Measures(List<Octave3DataObject> measures)
 		{
-			foreach (Octave3DataObject record in o)
+			foreach (Octave3DataObject record in measures)
 			{
 				this.AddBands(record.dt, record.Levels);
 			}
