@@ -5,8 +5,7 @@ namespace RENVALIX
 	public class MITEZADeviceData
 	{
 		/// <summary>
-		/// Holds whether this settings record may be used; the shown code never sets it, so it
-		/// stays false until assigned elsewhere.
+		/// Holds whether this settings record may be used; nothing sets it, so it stays false.
 		/// </summary>
 		public bool _isValid;
 

@@ -60,7 +60,7 @@ namespace RENVALIX
 		public const int DefaultDuration = 30;
 
 		/// <summary>
-		/// Time to wait for a token reply, presumably in milliseconds.
+		/// Time to wait for a token reply.
 		/// </summary>
 		public const int cWaitForToken = 200;
 
