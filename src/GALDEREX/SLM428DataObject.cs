@@ -72,8 +72,7 @@ namespace GALDEREX
         public static string GetDurationString(DateTime dtDynamic, DateTime dtStart)
         {
             TimeSpan duration = dtDynamic - dtStart;
-            string sDuration = string.Format("{0}", new DateTime(duration.Ticks).ToString("HH:mm:ss"));
-            return sDuration;
+            return new DateTime(duration.Ticks).ToString("HH:mm:ss");
         }
         /// <summary>
         /// Whole seconds elapsed, truncated toward zero: 90.9 s gives 90, and a start after the
