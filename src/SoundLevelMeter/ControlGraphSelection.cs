@@ -41,18 +41,18 @@ namespace SoundLevelMeter
             }
         }
         /// <summary>
-        /// g becomes the sender that subscribers receive.
+        /// The slot that changed becomes the sender that subscribers receive.
         /// </summary>
-        private void OnSelectionChanged(GraphSelection g, GraphSelection o)
+        private void OnSelectionChanged(GraphSelection sender, GraphSelection other)
         {
             if (onSelectionChanged != null)
             {
-                onSelectionChanged(g, new EventArgs());
+                onSelectionChanged(sender, new EventArgs());
             }
         }
-        private void Graphs_Select(object g, EventArgs o)
+        private void Graphs_Select(object sender, EventArgs e)
         {
-            if ((((GraphSelection)g) == Handler1))
+            if (sender == Handler1)
             {
                 Handler1 = null;
             }
@@ -70,7 +70,7 @@ namespace SoundLevelMeter
         /// </summary>
         public void SetGraphs(bool bIsVisibleInLegend, bool bOnlyUpdate = false)
         {
-            if ((bOnlyUpdate == false))
+            if (bOnlyUpdate == false)
             {
                 graphSelection1.GraphSelectionCombo.Items.Clear();
                 graphSelection2.GraphSelectionCombo.Items.Clear();
@@ -107,9 +107,9 @@ namespace SoundLevelMeter
         /// </summary>
         public System.Collections.Generic.List<GraphHandler> GetAvailableGraphs(GraphSelection selectedHandler)
         {
-            if ((Graphs != null))
+            if (Graphs != null)
             {
-                if ((selectedHandler == null))
+                if (selectedHandler == null)
                 {
                     return (from x in Graphs
                             where (Handler1 == null || x != Handler1.Graph) && (Handler2 == null || x != Handler2.Graph) && (Handler3 == null || x != Handler3.Graph)
@@ -213,7 +213,7 @@ namespace SoundLevelMeter
         {
             get
             {
-                return ((this._graph == null) == false);
+                return this._graph != null;
             }
         }
 
@@ -328,7 +328,7 @@ namespace SoundLevelMeter
         {
             this.Manager = manager;
             this.PanelOfCheckBox = panelOfCheckBox;
-            OurAdd();
+            AddControls();
         }
         private void Graph_Set(bool g)
         {
@@ -336,7 +336,7 @@ namespace SoundLevelMeter
         }
 
 
-        private void OurAdd()
+        private void AddControls()
         {
             // 
             // CheckBox
@@ -350,7 +350,7 @@ namespace SoundLevelMeter
             this.CheckBox.Name = "CheckBox";
             this.CheckBox.Size = new System.Drawing.Size(48, 17);
             this.CheckBox.TabIndex = 0;
-            this.CheckBox.CheckedChanged += new System.EventHandler(this.OurCheckBox_CheckedChanged);
+            this.CheckBox.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
             this.CheckBox.Text = String.Empty;
             this.CheckBox.Visible = false;
             // 
@@ -363,7 +363,6 @@ namespace SoundLevelMeter
             this.GraphSelectionBtn.BackgroundImage = SoundLevelMeter.Properties.Resources.nodyps20;
             this.GraphSelectionBtn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.GraphSelectionBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-            this.GraphSelectionBtn.FlatAppearance.BorderSize = 0;
             this.GraphSelectionBtn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.GraphSelectionBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.GraphSelectionBtn.Location = new System.Drawing.Point(58, 2);
@@ -390,7 +389,7 @@ namespace SoundLevelMeter
             this.PanelOfCheckBox.Controls.Add(this.GraphSelectionBtn);
             this.PanelOfCheckBox.Controls.Add(this.GraphSelectionCombo);
         }
-        private void OurCheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void CheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             isChecked = CheckBox.Checked;
             if ((onSelectionChanged  != null) && (Manager != null))
