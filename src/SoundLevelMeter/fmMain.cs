@@ -71,7 +71,7 @@ namespace SoundLevelMeter
         /// The parts of the meter's last reply: '3' the level records, '5' the 1/1-octave and '6'
         /// the 1/3-octave records.
         /// </summary>
-        private Dictionary<char, MyoData> btn = new Dictionary<char, MyoData>();
+        private Dictionary<char, MyoData> replyParts = new Dictionary<char, MyoData>();
 
         /// <summary>
         /// Table1 holds the summary of the last reading, which dataGridViewOverview shows.
@@ -423,27 +423,27 @@ namespace SoundLevelMeter
             {
 
                 #region SLMPLUGIN
-                btn['3'] = MyoJsonRW.readJsonMySSI(JsonString);
-                btn['5'] = MyoJsonRW.readJsonMyOct1(JsonString);
-                btn['6'] = MyoJsonRW.readJsonMyOct3(JsonString);
+                replyParts['3'] = MyoJsonRW.readJsonMySSI(JsonString);
+                replyParts['5'] = MyoJsonRW.readJsonMyOct1(JsonString);
+                replyParts['6'] = MyoJsonRW.readJsonMyOct3(JsonString);
                 #endregion
 
                 // The readers can return null. An empty object with blank BDS values is put in its
                 // place, so each parse call below always receives a non-null argument.
-                if (btn['3'] == null)
+                if (replyParts['3'] == null)
                 {
-                    btn['3'] = new MyoDataSSI();
-                    btn['3'].SetBDS("", "");
+                    replyParts['3'] = new MyoDataSSI();
+                    replyParts['3'].SetBDS("", "");
                 }
-                if (btn['5'] == null)
+                if (replyParts['5'] == null)
                 {
-                    btn['5'] = new MyoDataOct1();
-                    btn['5'].SetBDS("", "");
+                    replyParts['5'] = new MyoDataOct1();
+                    replyParts['5'].SetBDS("", "");
                 }
-                if (btn['6'] == null)
+                if (replyParts['6'] == null)
                 {
-                    btn['6'] = new MyoDataOct3();
-                    btn['6'].SetBDS("", "");
+                    replyParts['6'] = new MyoDataOct3();
+                    replyParts['6'].SetBDS("", "");
                 }
 
 
@@ -480,9 +480,9 @@ namespace SoundLevelMeter
 
                 #region DATENAUFBEREITUNG
 
-                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(btn['3']);
-                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(btn['5']);
-                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(btn['6']);
+                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(replyParts['3']);
+                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(replyParts['5']);
+                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(replyParts['6']);
 
 
 
@@ -675,26 +675,26 @@ namespace SoundLevelMeter
 
                 #region SLMPLUGIN
 
-                btn['3'] = MyoJsonRW.readJsonMySSI(JsonString);
-                btn['5'] = MyoJsonRW.readJsonMyOct1(JsonString);
-                btn['6'] = MyoJsonRW.readJsonMyOct3(JsonString);
+                replyParts['3'] = MyoJsonRW.readJsonMySSI(JsonString);
+                replyParts['5'] = MyoJsonRW.readJsonMyOct1(JsonString);
+                replyParts['6'] = MyoJsonRW.readJsonMyOct3(JsonString);
 
                 #endregion
 
-                if (btn['3'] == null)
+                if (replyParts['3'] == null)
                 {
-                    btn['3'] = new MyoDataSSI();
-                    btn['3'].SetBDS("", "");
+                    replyParts['3'] = new MyoDataSSI();
+                    replyParts['3'].SetBDS("", "");
                 }
-                if (btn['5'] == null)
+                if (replyParts['5'] == null)
                 {
-                    btn['5'] = new MyoDataOct1();
-                    btn['5'].SetBDS("", "");
+                    replyParts['5'] = new MyoDataOct1();
+                    replyParts['5'].SetBDS("", "");
                 }
-                if (btn['6'] == null)
+                if (replyParts['6'] == null)
                 {
-                    btn['6'] = new MyoDataOct3();
-                    btn['6'].SetBDS("", "");
+                    replyParts['6'] = new MyoDataOct3();
+                    replyParts['6'].SetBDS("", "");
                 }
 
 
@@ -728,9 +728,9 @@ namespace SoundLevelMeter
                 #endregion
 
                 #region DATENAUFBEREITUNG
-                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(btn['3']);
-                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(btn['5']);
-                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(btn['6']);
+                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(replyParts['3']);
+                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(replyParts['5']);
+                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(replyParts['6']);
 
 
                 logDataPluginTestData = parsedDetails;
