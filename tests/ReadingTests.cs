@@ -17,9 +17,9 @@ namespace SoundLevelMeter.Tests
             Assert.Null(MyoJsonRW.readJsonMyOct3(reply));
             MyoDataOct1 blank = new MyoDataOct1();
             blank.SetBDS("", "");
-            Assert.Empty(MyoJsonRW.parseJsonStrngToOctave1DataObject(blank));
+            Assert.Empty(MyoJsonRW.parseJsonStringToOctave1DataObject(blank));
 
-            SLM428DataObject record = Assert.Single(MyoJsonRW.parseJsonStrngToSLM428DataObject(MyoJsonRW.readJsonMySSI(reply)));
+            SLM428DataObject record = Assert.Single(MyoJsonRW.parseJsonStringToSLM428DataObject(MyoJsonRW.readJsonMySSI(reply)));
             Assert.Equal(new DateTime(2026, 12, 14, 8, 0, 0), record.dt);
             Assert.Equal(55.5, record.Value1);
             Assert.Equal(7, record.Id);

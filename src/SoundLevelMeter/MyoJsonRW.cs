@@ -54,17 +54,17 @@ namespace SoundLevelMeter
             return ReadPart<MyoDataOct3>(json, "OCT3");
         }
 
-        public static List<SLM428DataObject> parseJsonStrngToSLM428DataObject(MyoData data)
+        public static List<SLM428DataObject> parseJsonStringToSLM428DataObject(MyoData data)
         {
             return Parse<SLM428DataObject>(data);
         }
 
-        public static List<Octave1DataObject> parseJsonStrngToOctave1DataObject(MyoData data)
+        public static List<Octave1DataObject> parseJsonStringToOctave1DataObject(MyoData data)
         {
             return Parse<Octave1DataObject>(data);
         }
 
-        public static List<Octave3DataObject> parseJsonStrngToOctave3DataObject(MyoData data)
+        public static List<Octave3DataObject> parseJsonStringToOctave3DataObject(MyoData data)
         {
             return Parse<Octave3DataObject>(data);
         }

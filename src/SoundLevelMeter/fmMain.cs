@@ -480,9 +480,9 @@ namespace SoundLevelMeter
 
                 #region DATENAUFBEREITUNG
 
-                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(replyParts['3']);
-                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(replyParts['5']);
-                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(replyParts['6']);
+                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStringToSLM428DataObject(replyParts['3']);
+                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStringToOctave1DataObject(replyParts['5']);
+                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStringToOctave3DataObject(replyParts['6']);
 
 
 
@@ -728,9 +728,9 @@ namespace SoundLevelMeter
                 #endregion
 
                 #region DATENAUFBEREITUNG
-                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStrngToSLM428DataObject(replyParts['3']);
-                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStrngToOctave1DataObject(replyParts['5']);
-                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStrngToOctave3DataObject(replyParts['6']);
+                List<SLM428DataObject> parsedDetails = MyoJsonRW.parseJsonStringToSLM428DataObject(replyParts['3']);
+                List<Octave1DataObject> parsedDetailsOct1 = MyoJsonRW.parseJsonStringToOctave1DataObject(replyParts['5']);
+                List<Octave3DataObject> parsedDetailsOct3 = MyoJsonRW.parseJsonStringToOctave3DataObject(replyParts['6']);
 
 
                 logDataPluginTestData = parsedDetails;
