@@ -112,7 +112,7 @@ namespace SoundLevelMeter
 
         /// <summary>
         /// Static lock object, set in the static constructor. It is a different object from
-        /// ooLockLogDataAll, so locking one does not exclude code that locks the other.
+        /// oInstanceLockLogDataAll, so locking one does not exclude code that locks the other.
         /// </summary>
         private static object oLockLogDataAll;
 
@@ -125,7 +125,7 @@ namespace SoundLevelMeter
         /// Per-instance lock object. It gives no exclusion against code that uses the static
         /// oLockLogDataAll.
         /// </summary>
-        private object ooLockLogDataAll = new object() ;
+        private object oInstanceLockLogDataAll = new object() ;
         public List<SLM428DataObject> ListFilterResults;
 
         static List<double> dataPointValues;
