@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
+using RENVALIX;
+
 namespace GALDEREX
 {
     /// <summary>
@@ -244,22 +246,19 @@ namespace GALDEREX
         }
 
         /// <summary>
-        /// The meter's frequency weightings: "0" is A, "1" C and "2" Z. An unknown number gives
-        /// null, an unknown name -1.
+        /// The names are RenvaLix.filterNames. An unknown number gives null, an unknown name -1.
         /// </summary>
-        private static readonly string[] filterNames = { "A", "C", "Z" };
-
         public static string GetFilterNameByNumber(string filterNumber)
         {
             int number;
-            if (!int.TryParse(filterNumber, out number) || number < 0 || number >= filterNames.Length)
+            if (!int.TryParse(filterNumber, out number) || number < 0 || number >= RenvaLix.filterNames.Length)
                 return null;
-            return filterNames[number];
+            return RenvaLix.filterNames[number];
         }
 
         public static int GetFilterNumberByName(string filterName)
         {
-            return Array.IndexOf(filterNames, filterName);
+            return Array.IndexOf(RenvaLix.filterNames, filterName);
         }
 
         #endregion

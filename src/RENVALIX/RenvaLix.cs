@@ -95,12 +95,17 @@ namespace RENVALIX
 
 		public static string[] timeouts;
 
+		/// <summary>
+		/// The meter's frequency weightings by filter number, as GlobalUnits numbers them: 0 is A,
+		/// 1 C and 2 Z.
+		/// </summary>
+		public static readonly string[] filterNames = { "A", "C", "Z" };
+
 		public static string UnitToText(GlobalUnits _unit, GlobalLevel _level)
 		{
 			// The level's symbol and unit, for example "LAF [dB]" or "LCeq [dB]".
-			string[] weightings = { "A", "C", "Z" };
 			string[] levels = { "F", "S", "I", "eq" };
-			return "L" + weightings[(int)_unit] + levels[(int)_level] + " [dB]";
+			return "L" + filterNames[(int)_unit] + levels[(int)_level] + " [dB]";
 		}
 
 		public static string GetYFormatString(GlobalDecPlaces _dp)
